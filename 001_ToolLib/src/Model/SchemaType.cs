@@ -1,0 +1,17 @@
+namespace ToolLib.Model
+{
+    /// <summary>
+    /// Identifies one kind of XML document used by the tool.
+    /// </summary>
+    public enum SchemaType
+    {
+        Device,
+        DeviceList,
+        Form,
+        PinInfo,
+        Project,
+        RomImage,
+        Config,
+        DefGenCompareRule
+    }
+}
