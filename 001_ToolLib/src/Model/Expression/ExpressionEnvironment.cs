@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using ToolLib.Model.Expression.ExpressionParser;
+using static ToolLib.Model.Expression.ExpressionParser;
 using ToolLib.Model;
 
 namespace ToolLib.Model.Expression

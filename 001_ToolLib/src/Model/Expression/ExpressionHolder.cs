@@ -1,4 +1,4 @@
-using ToolLib.Model.Expression.ExpressionParser;
+using static ToolLib.Model.Expression.ExpressionParser;
 using System;
 using System.Xml;
 
@@ -12,7 +12,7 @@ namespace ToolLib.Model.Expression
         public readonly string Text;
         private Delegate dg;
 
-        public ExpressionHolder(XmlNode expNode, ExpressionParser.ExpressionParser parser)
+        public ExpressionHolder(XmlNode expNode, ExpressionParser parser)
         {
             Text = expNode.Value;
             try
@@ -27,7 +27,7 @@ namespace ToolLib.Model.Expression
             }
         }
 
-        public ExpressionHolder(string expression, ExpressionParser.ExpressionParser parser)
+        public ExpressionHolder(string expression, ExpressionParser parser)
         {
             Text = expression;
             try

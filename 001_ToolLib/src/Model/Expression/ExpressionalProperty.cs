@@ -1,6 +1,6 @@
 using System;
 using System.Xml;
-using ToolLib.Model.Expression.ExpressionParser;
+using static ToolLib.Model.Expression.ExpressionParser;
 
 namespace ToolLib.Model.Expression
 {
@@ -14,7 +14,7 @@ namespace ToolLib.Model.Expression
         /// <summary>
         /// A null node throws while reading its Value, so callers need the attribute present.
         /// </summary>
-        public ExpressionalProperty(XmlNode expNode, T defValue, ExpressionParser.ExpressionParser parser)
+        public ExpressionalProperty(XmlNode expNode, T defValue, ExpressionParser parser)
         {
             expression = new ExpressionHolder<T>(expNode, parser);
             // Holds the default until the first Update, so the value before Eval is the default,
@@ -22,7 +22,7 @@ namespace ToolLib.Model.Expression
             Value = defValue;
         }
 
-        public ExpressionalProperty(string expression, T defValue, ExpressionParser.ExpressionParser parser)
+        public ExpressionalProperty(string expression, T defValue, ExpressionParser parser)
         {
             this.expression = new ExpressionHolder<T>(expression, parser);
             Value = defValue;

@@ -14,7 +14,7 @@ namespace ToolLib.Model.Expression
         public MultiActionsHolder(XmlNode actionsNode, ExpressionParser parser)
         {
             var temp = new List<ActionHolder>();
-            foreach (var node in actionsNode.ElementNodes())
+            foreach (XmlNode node in actionsNode.ElementNodes())
             {
                 temp.Add(new ActionHolder(node, parser));
             }

@@ -17,7 +17,7 @@ namespace ToolLib.Model.Expression
             var temp = new List<AssertionHolder>();
             // Each child element must itself carry an Assert attribute, or construction fails on
             // that child.
-            foreach (var node in assertionsNode.ElementNodes())
+            foreach (XmlNode node in assertionsNode.ElementNodes())
             {
                 temp.Add(new AssertionHolder(node, parser));
             }

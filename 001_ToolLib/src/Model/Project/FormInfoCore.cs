@@ -51,7 +51,7 @@ namespace ToolLib.Model.Project
         /// <summary>
         /// Widgets of subcategories come before the category's own widgets, depth first.
         /// </summary>
-        private IEnumerable<IWidgetOnGrid> AllWidgetsOnGridOnTab(ToolLib.Model.Project.FormData.Category category)
+        private IEnumerable<IWidgetOnGrid> AllWidgetsOnGridOnTab(ICategory category)
         {
             var widgets = new List<IWidgetOnGrid>();
             foreach (var c in category.Categories)

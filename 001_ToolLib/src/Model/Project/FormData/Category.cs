@@ -2,7 +2,7 @@ using System;
 using System.Xml;
 using System.Collections.Generic;
 using System.Linq;
-using ToolLib.Model.Expression.ExpressionParser;
+using static ToolLib.Model.Expression.ExpressionParser;
 using ToolLib.Model.Expression;
 
 namespace ToolLib.Model.Project.FormData {

@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 using System.Xml;
 using System.Collections.Generic;
 using ToolLib.Model.Expression;
-using ToolLib.Model.Expression.ExpressionParser;
+using static ToolLib.Model.Expression.ExpressionParser;
 
 namespace ToolLib.Model.Project.FormData {
 

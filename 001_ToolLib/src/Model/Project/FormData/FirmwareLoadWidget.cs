@@ -74,7 +74,7 @@ namespace ToolLib.Model.Project.FormData
             }
 
             // The property setter marks the widget modified, which is why ClearModified follows.
-            FirmwareLoadWidgetCheckState = Default ? CheckBoxState.Checked : CheckBoxState.Unchecked;
+            FirmwareLoadWidgetCheckState = Default ? CheckBoxState.On : CheckBoxState.Off;
 
             ClearModified();
         }

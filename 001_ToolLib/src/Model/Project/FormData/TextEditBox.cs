@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using ToolLib.Model;
 using ToolLib.Model.Expression;
-using ToolLib.Model.Expression.ExpressionParser;
+using static ToolLib.Model.Expression.ExpressionParser;
 using System.Xml;
 
 namespace ToolLib.Model.Project.FormData

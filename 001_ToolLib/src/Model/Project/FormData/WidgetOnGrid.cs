@@ -1,25 +1,9 @@
 using System.Collections.Generic;
-using ToolLib.Model.Expression.ExpressionParser;
+using ToolLib.Model.Expression;
+using static ToolLib.Model.Expression.ExpressionParser;
 
 namespace ToolLib.Model.Project.FormData
 {
-    public enum WidgetTypeOnGrid
-    {
-        CheckBox,
-        ComboBox,
-        LabelBox,
-        TextEditBox,
-        Button,
-        ProductInfo,
-        OperationSelectBox,
-        BinEditBox,
-        LabelText,
-        LabelLink,
-        InvisibleArea,
-        CodeArea,
-        FileDrop,
-    }
-
     /// <summary>
     /// Base for grid widgets: every member throws until a subclass overrides the ones its widget
     /// type supports.
