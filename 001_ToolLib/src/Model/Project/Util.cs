@@ -80,11 +80,13 @@ namespace ToolLib.Model.Project
 
         /// <summary>
         /// Writes every empty element tag as a start tag and an end tag, so that
-        /// &lt;X a="1"/&gt; becomes &lt;X a="1"&gt;&lt;/X&gt;.
+        /// &lt;X a="1"/&gt; becomes &lt;X a="1"&gt;&lt;/X&gt;. Comments are left as they are.
         /// </summary>
         public static string SeparateXmlAllNullTag(string xml)
         {
-            return Regex.Replace(xml, @"<([^\s/>!?]+)([^<>]*?)\s*/>", "<$1$2></$1>");
+            return Regex.Replace(xml, @"<!--.*?-->|<([^\s/>!?]+)([^<>]*?)\s*/>",
+                m => m.Groups[1].Success ? $"<{m.Groups[1].Value}{m.Groups[2].Value}></{m.Groups[1].Value}>" : m.Value,
+                RegexOptions.Singleline);
         }
 
         /// <summary>
