@@ -174,15 +174,15 @@ namespace ToolLib.Model
             }
         }
 
-        public static void WritePartial(TextWriter writer, RomImageSection section)
+        public static void WritePartial(TextWriter writer, RomImageSection section, ref int extendedSegmentAddress)
         {
-            // Data records carry at most 32 bytes each.
+            // Data records carry at most 32 bytes each and end at a 64 KB boundary.
             int length = 32;
-            int extendedSegmentAddress = 0x0000;
             int segmentUnit = 64 * 1024; // 64KB
-            for (long offset = 0; offset < section.Size; offset += length)
+            int size;
+            for (long offset = 0; offset < section.Size; offset += size)
             {
-                int size = (int)Math.Min(length, section.Size - offset);
+                size = (int)Math.Min(Math.Min(length, section.Size - offset), segmentUnit - (offset + section.Address) % segmentUnit);
 
 
                 // data
@@ -190,15 +190,13 @@ namespace ToolLib.Model
                 var temp = new byte[512];
                 line += size.ToString("X2");
                 temp[0] = (byte)size;
-                // The address text is taken modulo 64 KB before CheckNextSegment may move the
-                // segment, so it is not adjusted by the segment base the way temp[1] and temp[2]
-                // are.
+                // The address text and the checksum both take the address modulo 64 KB, the
+                // offset within the segment written for this record.
                 line += ((offset + section.Address) % 0x10000).ToString("X4");
-                // A segment record has to be written before any data record that would cross the
-                // current 64 KB window.
-                CheckNextSegment(writer, offset + section.Address, size, ref extendedSegmentAddress, segmentUnit);
-                temp[1] = (byte)(((offset + section.Address - (extendedSegmentAddress << 4)) % 0x10000) / 256);
-                temp[2] = (byte)(((offset + section.Address - (extendedSegmentAddress << 4)) % 0x10000) % 256);
+                // A segment record has to be written before a data record in another 64 KB window.
+                CheckNextSegment(writer, offset + section.Address, ref extendedSegmentAddress, segmentUnit);
+                temp[1] = (byte)(((offset + section.Address) % 0x10000) / 256);
+                temp[2] = (byte)(((offset + section.Address) % 0x10000) % 256);
                 line += "00";
                 temp[3] = 0x00;
                 Array.Copy(section.Subsection((uint)(offset + section.Address), (uint)size).Array.ToArray(), 0, temp, 4, size);
@@ -212,13 +210,14 @@ namespace ToolLib.Model
         }
 
         private static void CheckNextSegment(TextWriter writer, long currentAddress,
-            int size, ref int extendedSegmentAddress, int segmentUnit)
+            ref int extendedSegmentAddress, int segmentUnit)
         {
             // Extended Segment Address Record
-            if (currentAddress + size > (extendedSegmentAddress << 4) + segmentUnit)
+            // Segment values count in 16-byte paragraphs, so each 64 KB window is 0x1000 apart.
+            var segment = (int)(currentAddress / segmentUnit) * (segmentUnit >> 4);
+            if (segment != extendedSegmentAddress)
             {
-                // Segment values count in 16-byte paragraphs, so one 64 KB step adds 0x1000.
-                extendedSegmentAddress = extendedSegmentAddress + (segmentUnit >> 4);
+                extendedSegmentAddress = segment;
                 // A segment value of 0x10000 or more no longer fits in 16 bits, which limits
                 // output to 1 MB.
                 if (extendedSegmentAddress >= 0x10000)
@@ -244,9 +243,12 @@ namespace ToolLib.Model
 
         public static void Write(TextWriter writer, IEnumerable<RomImageSection> sections)
         {
+            // The segment last written carries over from one section to the next; a reader starts
+            // at segment 0.
+            int extendedSegmentAddress = 0x0000;
             foreach (var section in sections)
             {
-                WritePartial(writer, section);
+                WritePartial(writer, section, ref extendedSegmentAddress);
             }
             // Exactly one end record follows all sections.
             WriteEof(writer);
