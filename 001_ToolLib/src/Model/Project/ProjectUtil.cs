@@ -13,9 +13,9 @@ namespace ToolLib.Model.Project
             {
                 throw new System.IndexOutOfRangeException();
             }
-            // The address and size are cut to 16 bits, so values above 0xFFFF wrap. If Subsection
-            // returns null, Paste throws on it.
-            target.Paste(loadFile.Subsection((ushort)loadFile.Address, (ushort)size));
+            // The target's range is taken from the loaded file. If the file does not cover it,
+            // Subsection returns null and Paste throws on it.
+            target.Paste(loadFile.Subsection((uint)target.Address, (uint)target.Size));
         }
     }
 }
