@@ -15,7 +15,7 @@ namespace ToolLib.Model.Project
             }
             // The target's range is taken from the loaded file. If the file does not cover it,
             // Subsection returns null and Paste throws on it.
-            target.Paste(loadFile.Subsection((uint)target.Address, (uint)target.Size));
+            target.Paste(loadFile.Subsection((uint)target.Address, (uint)size));
         }
     }
 }
