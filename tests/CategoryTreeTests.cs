@@ -45,12 +45,12 @@ namespace Tests
             var tree = new MyTreeViewCore();
             tree.SetCategories(tab.Categories, true);
             tree.Nodes[0].Expand();
-            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            tree.SelectedNode = tree.Nodes[1];
 
             tree.SetCategories(tab.Categories, false);
 
             Assert.True(tree.Nodes[0].IsExpanded);
-            Assert.Same(tab.Categories.First().Categories.Single(), tree.SelectedCategory);
+            Assert.Same(tab.Categories.ElementAt(1), tree.SelectedCategory);
         }
 
         [Fact]

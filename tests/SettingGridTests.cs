@@ -40,7 +40,7 @@ namespace Tests
         class Model : IModelCore
         {
             public readonly List<MessageOutputType> Messages = new List<MessageOutputType>();
-            public event EventHandler<MessageOutputEventArgs> MessageOutput;
+            public event EventHandler<MessageOutputEventArgs> MessageOutput { add { } remove { } }
             public void MessageOutputInvoke(string message, MessageOutputType type) { Messages.Add(type); }
             public ToolLib.Model.ProjectWizard.IProjectWizard CreateProjectWizard() { throw new NotImplementedException(); }
             public IProjectCore CreateEmptyProject() { throw new NotImplementedException(); }
