@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    [Collection("Views")]
+    [Collection("ModelHolderCore")]
     public class CategoryTreeTests
     {
         // A and B are shown, A holds A1, C is hidden.

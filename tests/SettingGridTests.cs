@@ -13,11 +13,7 @@ using Xunit;
 
 namespace Tests
 {
-    // The tests here and in CategoryTreeTests show WinForms controls and set ModelHolderCore.Model.
-    [CollectionDefinition("Views")]
-    public class ViewsCollection { }
-
-    [Collection("Views")]
+    [Collection("ModelHolderCore")]
     public class SettingGridTests
     {
         /// <summary>
