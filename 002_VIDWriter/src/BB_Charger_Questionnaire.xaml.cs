@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using VIDWriter.ViewModels;
 using VIDWriter.Models;
-using VIDWriter.Util;
 
 namespace VIDWriter
 {

@@ -5,8 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using VIDWriter.ViewModels;
 using VIDWriter.Models;
-using VIDWriter.Util;
-using VIDWriter.Event;
 
 namespace VIDWriter
 {

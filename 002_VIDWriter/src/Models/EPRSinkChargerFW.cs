@@ -89,8 +89,8 @@ namespace VIDWriter.Models
                 g015fw.WritePDO(MaxSRCWattage);
             }
 
-            // Must come after every write above, because the checksum covers PD_VID through
-            // SYS_POWER.
+            // Must come after every write above, because the checksum covers 0x4000 through
+            // 0x1FFFB, which holds every field written.
             g015fw.CalcCRC();
             g015fw.Save("FW_EPRSinkCharger");
         }
@@ -122,5 +122,27 @@ namespace VIDWriter.Models
             return SourceList;
         }
 
+        /// <summary>
+        /// Any non-default VID or PID, any mode other than Board, or any power role other than SNK
+        /// counts as a change.
+        /// </summary>
+        public override bool IsChangedFW()
+        {
+            bool bRet = false;
+            if (this.VID != 0xFFFF || this.PID != 0)
+            {
+                bRet = true;
+            }
+            if(Mode != BB_CHGModes.Board)
+            {
+                bRet = true;
+            }
+            if(this.PowerRole != TypeC_Power_Role.SNK)
+            {
+                bRet = true;
+            }
+            
+            return bRet;
+        }
     }
 }

@@ -30,7 +30,7 @@ namespace VIDWriter.Models
         }
 
         /// <summary>
-        /// Call after writing any field inside PosCRCCalcStart..PosCRCCalcEnd. A later write inside
+        /// Call after writing any field inside PosCRCCalcStart..CRC - 1. A later write inside
         /// that range leaves the stored checksum stale.
         /// </summary>
         public void CalcCRC()

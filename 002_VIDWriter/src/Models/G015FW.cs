@@ -28,8 +28,8 @@ namespace VIDWriter.Models
         }
 
         /// <summary>
-        /// Must run last. The range runs from PD_VID to the last byte of SYS_POWER, so every write
-        /// in this class falls inside it.
+        /// Must run last. The range runs from 0x4000 to 0x1FFFB, so every write in this class falls
+        /// inside it.
         /// </summary>
         public void CalcCRC()
         {
@@ -60,7 +60,7 @@ namespace VIDWriter.Models
 
         public void WriteSYS_CONF(int _Port, int SrcMaxPower)
         {
-            // Stride between ports, here 2 bytes. Port n lies n strides after port 0.
+            // Stride between ports, here -0x200 (wrapping as uint). Port n lies n strides after port 0.
             uint PortDif = P1_SYS_CONF - P0_SYS_CONF;
             uint RomAddress = P0_SYS_CONF + PortDif * (uint)_Port;
             UInt16 SYS_CONF = Convert.ToUInt16(RawFWFile.Read((RomAddress - (uint)RawFWFile.Address), 2));

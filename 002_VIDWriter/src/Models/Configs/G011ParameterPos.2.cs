@@ -6,7 +6,7 @@ namespace VIDWriter.Models.Configs
     /// 0xF80A and BCD_DEVICE at 0xF80E give XID four bytes. Moving one address without checking its
     /// neighbours can make two fields overlap.
     /// </summary>
-    public class G011ParameterPos : GenerateROM
+    public partial class G011ParameterPos : GenerateROM
     {
         public G011ParameterPos()
         {

@@ -10,7 +10,7 @@ namespace VIDWriter.Models.Configs
     /// None of the fields is const or readonly. Each is computed once when the type is initialized,
     /// and any code can reassign it afterwards. Reassigning one never recomputes any other.
     /// </summary>
-    public class G015ParameterPos : GenerateROM
+    public partial class G015ParameterPos : GenerateROM
     {
         /// <summary>
         /// Base of the parameter area, 0x1F000 (126976). It must stay the first field declared. C#

@@ -201,17 +201,17 @@ namespace VIDWriter.View.UserControls.MiddleParts
                 Manual_Visibility = Visibility.Collapsed;
                 switch (SelectedBBCHGMode.Value)
                 {
-                    case (int)C2System.Board:
+                    case (int)Models.BB_CHGModes.Board:
                         Board_Visibility = Visibility.Visible;
                         // Current takes a one-time copy; later changes to BoardCurrentValue do not
                         // follow.
                         Current = BoardCurrentValue;
                         break;
                     // BMS mode leaves Current at whatever value it last had.
-                    case (int)C2System.BMS:
+                    case (int)Models.BB_CHGModes.BMS:
                         BMS_Visibility = Visibility.Visible;
                         break;
-                    case (int)C2System.Manual:
+                    case (int)Models.BB_CHGModes.Manual:
                         Manual_Visibility = Visibility.Visible;
                         Current = ManualCurrentValue;
                         break;
