@@ -60,7 +60,8 @@ namespace VIDWriter.Models
 
         public void WriteSYS_CONF(int _Port, int SrcMaxPower)
         {
-            // Stride between ports, here -0x200 (wrapping as uint). Port n lies n strides after port 0.
+            // Stride between ports, here -0x200 (wrapping as uint). Port n lies n strides after
+            // port 0.
             uint PortDif = P1_SYS_CONF - P0_SYS_CONF;
             uint RomAddress = P0_SYS_CONF + PortDif * (uint)_Port;
             UInt16 SYS_CONF = Convert.ToUInt16(RawFWFile.Read((RomAddress - (uint)RawFWFile.Address), 2));
