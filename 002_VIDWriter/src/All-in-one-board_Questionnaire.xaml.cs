@@ -50,8 +50,8 @@ namespace VIDWriter
         private void BB_CHGConfig_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             RaisePropertyChanged(e.PropertyName);
-            ((ViewModels.EPR_CHG_Questionnaire_ViewModel)DataContext).Update_Data();
             ((ViewModels.EPR_CHG_Questionnaire_ViewModel)DataContext).Update_Manual();
+            ((ViewModels.EPR_CHG_Questionnaire_ViewModel)DataContext).Update_Data();
             // Orange marks unsaved changes. LightGray, the registered default, is the unchanged
             // state.
             ButtonColor = new SolidColorBrush(System.Windows.Media.Colors.Orange);

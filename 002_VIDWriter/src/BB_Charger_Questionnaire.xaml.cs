@@ -47,8 +47,8 @@ namespace VIDWriter
         private void BB_CHGConfig_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             RaisePropertyChanged(e.PropertyName);
-            ((BB_CHG_Questionnaire_ViewModel)this.DataContext).Update_Data();
             ((BB_CHG_Questionnaire_ViewModel)this.DataContext).Update_Manual();
+            ((BB_CHG_Questionnaire_ViewModel)this.DataContext).Update_Data();
 
             if (((BB_CHG_Questionnaire_ViewModel)this.DataContext).IsFwChanged())
             {
