@@ -121,28 +121,5 @@ namespace VIDWriter.Models
             }
             return SourceList;
         }
-
-        /// <summary>
-        /// Any non-default VID or PID, any mode other than Board, or any power role other than SNK
-        /// counts as a change.
-        /// </summary>
-        public override bool IsChangedFW()
-        {
-            bool bRet = false;
-            if (this.VID != 0xFFFF || this.PID != 0)
-            {
-                bRet = true;
-            }
-            if(Mode != BB_CHGModes.Board)
-            {
-                bRet = true;
-            }
-            if(this.PowerRole != TypeC_Power_Role.SNK)
-            {
-                bRet = true;
-            }
-            
-            return bRet;
-        }
     }
 }
