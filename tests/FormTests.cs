@@ -108,6 +108,31 @@ namespace Tests
         }
 
         /// <summary>
+        /// A text box with neither Default nor Bind keeps its own text; a boot firmware section
+        /// must hold the version at 0xFA, which Text reads.
+        /// </summary>
+        [Fact]
+        public void UnboundTextAndBootFirmwareVersion()
+        {
+            var xml = "<Form Version='1'><Tab Name='T'><Caption/><Description/><Category Name='C'><Caption/><Description/><Settings>" +
+                "<TextEdit Name='Free' Save='false'><Caption/><Description/></TextEdit>" +
+                "<FirmwareLoadWidget Name='Boot' Save='false' Type='Boot'><Caption/><Description/><ButtonText/></FirmwareLoadWidget>" +
+                "</Settings></Category></Tab></Form>";
+            var widgets = Load(xml, new RomImageSection(0, 0x40), out _);
+            var text = (IWidgetOnGrid)widgets["Free"];
+            text.Text = "free";
+            Assert.Equal("free", text.Text);
+
+            var boot = (FirmwareLoadWidget)widgets["Boot"];
+            var parser = new ExpressionParser(new ExpressionEnvironment(new RomImageFieldDictionary(), widgets));
+            var section = new RomImageSection(0, 0x1000);
+            section.Write(0xFA, 2, 0x12AB);
+            boot.SetRomImageSectionClass(new RomImage.SectionClass { Section = section, Assert = new ExpressionHolder<bool>("true", parser) });
+            Assert.Equal("1.2.A.B", boot.Text);
+            Assert.Throws<ArgumentException>(() => boot.SetRomImageSectionClass(new RomImage.SectionClass { Section = new RomImageSection(0x100, 0x1000) }));
+        }
+
+        /// <summary>
         /// Util.Add names a name registered twice, Util.Get a field that does not exist.
         /// </summary>
         [Theory]

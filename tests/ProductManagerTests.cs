@@ -48,6 +48,18 @@ namespace Tests
         }
 
         [Fact]
+        public void NodesSharingAnUnlistedGuidAreItsProducts()
+        {
+            var shared = "<GUID>5d1c7c0e-0d7a-4f4e-9c55-7a2b1f0c3e21</GUID>";
+            var path = TestFiles.Write("DeviceList.xml", DeviceList.Replace("</Nodes>",
+                "<Node ID='A'><Name>A</Name><Description/>" + shared + "</Node><Node ID='B'><Name>B</Name><Description/>" + shared + "</Node></Nodes>"));
+
+            var products = new ProductManager(path).GetProducts(new Guid("5d1c7c0e-0d7a-4f4e-9c55-7a2b1f0c3e21"));
+
+            Assert.Equal(new[] { "A", "B" }, products.Select(p => p.Name));
+        }
+
+        [Fact]
         public void UnknownProductIdThrows()
         {
             var path = TestFiles.Write("DeviceList.xml", DeviceList.Replace("Product ID='P1'", "Product ID='P2'"));

@@ -26,6 +26,18 @@ namespace Tests
             Assert.Equal("true", root.SelectSingleNode("Tab/@Visible").Value);
         }
 
+        [Fact]
+        public void IncludeLoadsFromATextReader()
+        {
+            var tabs = TestFiles.Write("tabs.xml", "<Tabs><Tab Name='A'><Caption>a</Caption><Description>d</Description></Tab></Tabs>");
+            var form = "<Form Version='1' xmlns:xi='http://www.elmerex.com/PDC_IMGGEN/XInclude'>" +
+                "<xi:include parse='xml' href='" + tabs + "' xpath='/Tabs/Tab'/></Form>";
+
+            var root = XmlLoaderCore.Load(new StringReader(form), SchemaType.Form).DocumentElement;
+
+            Assert.Equal("A", root.SelectSingleNode("Tab/@Name").Value);
+        }
+
         [Theory]
         [InlineData(SchemaType.Form, "<Form/>")]
         [InlineData(SchemaType.Form, "<Form Version='1'><Tab Name='T'><Caption/><Description/>" +

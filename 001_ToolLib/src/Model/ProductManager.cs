@@ -201,9 +201,9 @@ namespace ToolLib.Model
             }
             else
             {
-                // A GUID not listed under any device type yields a one-element list, and that
-                // element is null when no node has this GUID.
-                return new List<IDeviceNode>() { Nodes.SingleOrDefault(n => n.GUID == guid) };
+                // A GUID not listed under any device type yields the nodes that have it, or a
+                // one-element list holding null when no node has this GUID.
+                return Nodes.Where(n => n.GUID == guid).DefaultIfEmpty().ToList<IDeviceNode>();
             }
         }
 

@@ -28,8 +28,8 @@ namespace ToolLib.Model
         public static XmlDocument Load(TextReader xml, SchemaType type)
         {
             string[] XsdString = new[] { ToolLib.Properties.Resources.xsdTypeDefine, SchemaStr[type] };
-            // There is no base path here, so a relative include will not resolve against a file
-            // location.
+            // There is no base path here, so a relative include resolves against the current
+            // directory.
             return Load(xml, string.Empty, XsdString);
         }
 
@@ -68,7 +68,7 @@ namespace ToolLib.Model
                 {
                     var href = node.Attributes["href"].Value;
                     // A relative href resolves against the folder of the including file.
-                    var xmlPath = Path.Combine(Path.GetDirectoryName(basePath), href);
+                    var xmlPath = string.IsNullOrEmpty(basePath) ? href : Path.Combine(Path.GetDirectoryName(basePath), href);
                     var includedXml = new XmlDocument();
                     includedXml.XmlResolver = null;
                     includedXml.Load(xmlPath);

@@ -19,7 +19,8 @@ namespace ToolLib.Model.Expression
 
         public IEnvironment Environment
         {
-            get; set;
+            get { return Private.Environment; }
+            set { Private.Environment = value; }
         }
 
         /// <summary>
@@ -45,7 +46,7 @@ namespace ToolLib.Model.Expression
 
         public class PrivateClass
         {
-            IEnvironment Environment;
+            public IEnvironment Environment;
 
             #region Constant
 
@@ -186,7 +187,7 @@ namespace ToolLib.Model.Expression
                 this.Environment = env;
 
                 BooleanLiteral =
-                    from b in Sprache.Parse.Token(Sprache.Parse.Text(Sprache.Parse.String("true").Or(Sprache.Parse.String("false"))))
+                    from b in Sprache.Parse.Token(Sprache.Parse.Regex("(true|false)(?![a-zA-Z0-9_])"))
                     select Expression.Constant(b == "true" ? true : false);
 
                 // Convert.ToInt64 throws OverflowException for decimal text above long.MaxValue,
@@ -493,10 +494,10 @@ namespace ToolLib.Model.Expression
                     var constExp = primary as ConstantExpression;
                     if (constExp is ConstantExpression)
                     {
-                        // Only properties are checked here, so a public field of that name, which
-                        // PropertyOrField above would accept, leaves prop null.
+                        // Only properties can carry the attribute, so a public field of that name,
+                        // which PropertyOrField above would accept, is refused like an unmarked one.
                         var prop = constExp.Value.GetType().GetProperty(operand.Identifier);
-                        var attrs = Attribute.GetCustomAttributes(prop, typeof(ExpressionAttribute)) as ExpressionAttribute[];
+                        var attrs = prop == null ? new ExpressionAttribute[0] : Attribute.GetCustomAttributes(prop, typeof(ExpressionAttribute)) as ExpressionAttribute[];
                         if (attrs.Length == 0)
                         {
                             throw new ParseException($"Cannot access to {operand.Identifier}");

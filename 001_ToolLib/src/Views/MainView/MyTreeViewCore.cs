@@ -110,9 +110,9 @@ namespace ToolLib.Views.MainView
             string fullPath = SelectedNode?.FullPath;
 
             this.SuspendLayout();
-            // Cleared nodes stay as keys in categoryDictionary; the dictionary is never cleared
-            // here, so it keeps growing with every reload.
+            // The cleared nodes' keys go with them, so the dictionary holds only the new nodes.
             Nodes.Clear();
+            categoryDictionary.Clear();
             // Nodes are added while the control font is bold so each node's text area is sized for
             // bold, and regular nodes are not clipped.
             this.Font = BoldFont;
@@ -129,7 +129,7 @@ namespace ToolLib.Views.MainView
             }
             // The control font goes back to regular after adding; per-node NodeFont decides bold
             // or regular.
-            this.Font = new System.Drawing.Font(System.Drawing.SystemFonts.DefaultFont, System.Drawing.FontStyle.Regular);
+            this.Font = RegularFont;
 
             // Expansion is reapplied only to nodes whose old path was expanded; new paths stay
             // collapsed.

@@ -180,7 +180,8 @@ namespace ToolLib.Views.MainView
             diffColumn.HeaderText = "Diff";
             diffColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
             diffColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-            diffColumn.Width = diffColumn.GetPreferredWidth(DataGridViewAutoSizeColumnMode.ColumnHeader, true);
+            if (IsDiffShow)
+                diffColumn.Width = diffColumn.GetPreferredWidth(DataGridViewAutoSizeColumnMode.ColumnHeader, true);
 
             paramColumn.Name = "Text";
             paramColumn.HeaderText = "Parameter";
@@ -410,11 +411,14 @@ namespace ToolLib.Views.MainView
 
             var widgetArray = this.widgets.ToArray();
 
-            if (widgetArray[currentRowIndex].WidgetType != WidgetTypeOnGrid.FirmwareLoadWidget
-                && grid.CurrentCell.ColumnIndex != SettingColumn
-                && widgetArray[currentRowIndex].WidgetType == WidgetTypeOnGrid.FirmwareLoadWidget
-                && grid.CurrentCell.ColumnIndex != UnitColumn)
+            if ((widgetArray[currentRowIndex].WidgetType != WidgetTypeOnGrid.FirmwareLoadWidget
+                && grid.CurrentCell.ColumnIndex != SettingColumn)
+                || (widgetArray[currentRowIndex].WidgetType == WidgetTypeOnGrid.FirmwareLoadWidget
+                && grid.CurrentCell.ColumnIndex != UnitColumn))
+            {
+                dataGridView1.CellValueChanged += new DataGridViewCellEventHandler(this.DataGridView1_CellValueChanged);
                 return;
+            }
 
             switch (widgetArray[currentRowIndex].WidgetType)
             {

@@ -96,7 +96,9 @@ namespace ToolLib.Model.Project.FormData
                     }
                     break;
                 case FirmwareType.Boot:
-                    if ((risc.Section.Address >= 0x200A) || (risc.Section.Address + risc.Section.Size < 0x1000))
+                    // A Boot section must start below 0xFA, where Text reads its version, and
+                    // reach 0x1000.
+                    if ((risc.Section.Address >= 0xFA) || (risc.Section.Address + risc.Section.Size < 0x1000))
                     {
                         throw new ArgumentException("Section's range is invalid.");
                     }
@@ -215,6 +217,7 @@ namespace ToolLib.Model.Project.FormData
             var mixedStrings = new List<MixedStringProperty>();
             mixedStrings.Add(caption);
             mixedStrings.Add(description);
+            mixedStrings.Add(buttonText);
             foreach (var m in mixedStrings)
             {
                 var old = m.Text;

@@ -254,7 +254,7 @@ namespace ToolLib.Model.Project.FormData
             }
 
             // Without a Default the text is read from the bound field; with neither a Default nor
-            // a text field, Restrict stays null and TextMaxLength would fail.
+            // a text field, nothing is read and the limit is the one a Default without a field gets.
             if (Default == null)
             {
                 if (Bind?.Text != null)
@@ -270,6 +270,7 @@ namespace ToolLib.Model.Project.FormData
                     Text = BindEach.ToField.Text.Field.GetText(BindEach.ToField.Text.Encoding);
                     return;
                 }
+                Restrict = new RestrictClass(Element.SelectSingleNode("Restrict"), int.MaxValue);
             }
             else
             {
