@@ -71,6 +71,20 @@ namespace Tests
         }
 
         [Fact]
+        public void PDOsLandAtTheirAddressesInAnImageNotStartingAtZero()
+        {
+            var path = Path.GetTempFileName();
+            try
+            {
+                IntelHexHandler.Save(path, new[] { IntelHexHandler.Load(Template("PRIVEVIO-G015-EPRSinkCharger.hex")).Subsection(0x10000, 0x10000) });
+                var fw = new G015FW(path);
+                fw.WritePDO(100);
+                Assert.Equal(new ulong[] { 0x0002D12C, 0x0004B12C, 0x000641F4, 0 }, Enumerable.Range(0, 4).Select(i => At(fw.RawFWFile, 0x1FB18 + 4 * (uint)i, 4)));
+            }
+            finally { File.Delete(path); }
+        }
+
+        [Fact]
         public void EPRSinkOnlyInBoardModeKeepsTheTemplateBelowVID()
         {
             var rom = Generate(new EPRSinkChargerFW(EPRSinkChargerBoardTypes._140W)

@@ -247,9 +247,9 @@ namespace VIDWriter
             CurrentRotarySW.RenderTransform = _RotateTransform;
             CurrentNo.Text = CurrentIndex.ToString();
 
-            // At positions 0 and 7 one of the two resistors is "DNP*", which is what the notice
-            // covers.
-            if (CurrentIndex == 0 || CurrentIndex == 7)
+            // At positions 0 and 7 of either switch one of the two resistors is "DNP*", which is
+            // what the notice covers.
+            if (CurrentIndex == 0 || CurrentIndex == 7 || SWTableList["VoltSW"].Value == "0" || SWTableList["VoltSW"].Value == "7")
             {
                 DNPNotice.Visibility = Visibility.Visible;
             }
@@ -303,7 +303,7 @@ namespace VIDWriter
             VoltageRotarySW.RenderTransform = _RotateTransform;
             VoltageNo.Text = VoltageIndex.ToString();
 
-            if (VoltageIndex == 0 || VoltageIndex == 7)
+            if (VoltageIndex == 0 || VoltageIndex == 7 || SWTableList["CurrSW"].Value == "0" || SWTableList["CurrSW"].Value == "7")
             {
                 DNPNotice.Visibility = Visibility.Visible;
             }

@@ -122,7 +122,7 @@ namespace VIDWriter.Models
             // list has.
             for (int i=2; i <=7; i++)
             {
-                RawFWFile.Write((RomAddress + PDODif * (uint)(i - 2)), 4, _PDOList[i - 2]);
+                RawFWFile.Write((RomAddress - (uint)RawFWFile.Address + PDODif * (uint)(i - 2)), 4, _PDOList[i - 2]);
             }
 
         }
@@ -135,7 +135,7 @@ namespace VIDWriter.Models
             // Writes four words. _EPDOList needs at least four entries.
             for (int i = 1; i <= 4; i++)
             {
-                RawFWFile.Write((RomAddress + PDODif * (uint)(i - 1)), 4, _EPDOList[i - 1]);
+                RawFWFile.Write((RomAddress - (uint)RawFWFile.Address + PDODif * (uint)(i - 1)), 4, _EPDOList[i - 1]);
             }
         }
 

@@ -123,7 +123,7 @@ namespace VIDWriter.Models
                         iPDPCol = 2;
                         break;
                     case 45:
-                        iPDPCol = 4;
+                        iPDPCol = 3;
                         break;
                     case 60:
                         iPDPCol = 4;

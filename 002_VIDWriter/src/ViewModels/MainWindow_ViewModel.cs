@@ -142,7 +142,7 @@ namespace VIDWriter.ViewModels
         public ComboList BoardPN
         {
             get { return _BoardPN; }
-            set { _BoardPN = value; RaisePropertyChanged("BoardCellIndex"); }
+            set { _BoardPN = value; RaisePropertyChanged("BoardPN"); }
         }
 
         public ObservableCollection<ComboList> CellItems
@@ -211,18 +211,17 @@ namespace VIDWriter.ViewModels
         }
         
         /// <summary>
-        /// This writes the backing field rather than the property, so no ButtonBackColor
-        /// notification is raised here. The field then shares the same brush object as ButtonCHG or
-        /// ButtonVR.
+        /// Sets ButtonBackColor, which raises its notification, to the same brush object as
+        /// ButtonCHG or ButtonVR.
         /// </summary>
         public void Button_Change()
         {
             if (ProductConfig == SelectedValues.Left)
             {
-                _ButtonBackColor = ButtonCHG;
+                ButtonBackColor = ButtonCHG;
                 return;
             }
-            _ButtonBackColor = ButtonVR;
+            ButtonBackColor = ButtonVR;
         }
     }
 }
