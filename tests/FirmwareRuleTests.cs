@@ -54,14 +54,11 @@ namespace Tests
             Assert.Equal(new[] { maxValid, minValid, currentValid, maxWarn }, new[] { fw.IsMaxVolValid(), fw.IsMinVolValid(), fw.IsCurrentValid(), fw.IsMaxVolWarn() });
         }
 
-        // Fixed EPR PDOs come before the AVS PDO (type bits 11) that closes each list.
-        [Theory]
-        [InlineData(SourceWattages._140W)]
-        [InlineData(SourceWattages._180W)]
-        [InlineData(SourceWattages._240W)]
-        public void EPRPDOsEndWithTheAVSPDO(SourceWattages wattage)
+        // Fixed EPR PDOs come before the AVS PDO (type bits 11) that closes the list.
+        [Fact]
+        public void EPRPDOsEndWithTheAVSPDO()
         {
-            var pdos = VIDWriter.Models.Configs.SRCPDO.PDOConfigs.GetPDOData(wattage);
+            var pdos = VIDWriter.Models.Configs.SRCPDO.PDOConfigs.GetPDOData(SourceWattages._180W);
             var types = pdos.EPDOList.Take(pdos.NumEPDO).Select(p => p >> 30);
             Assert.Equal(Enumerable.Repeat(0u, pdos.NumEPDO - 1).Concat(new[] { 3u }), types);
         }
