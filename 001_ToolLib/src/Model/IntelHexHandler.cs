@@ -67,8 +67,8 @@ namespace ToolLib.Model
             // Holds the count, address and type bytes plus up to 255 data bytes, which is enough
             // for the one-byte length field.
             var temp = new byte[512];
-            int b_segmentBaseAddress = 0;
-            int l_segmentBaseAddress = 0;
+            int segmentBaseAddress = 0;
+            int linearBaseAddress = 0;
 
             for (; ; )
             {
@@ -102,17 +102,17 @@ namespace ToolLib.Model
                     {
                         case RecordType.DataRecord:
                             // write data
-                            var writingSegmentAddressUsingB = l_segmentBaseAddress << 16;
+                            var writingLinearAddress = linearBaseAddress << 16;
                             // The address combines the linear base shifted by 16 with the segment
                             // base shifted by 4, for example segment 0x1000 with offset 0x20 gives
                             // 0x10020.
-                            var writingSegmentAddresss = writingSegmentAddressUsingB + (b_segmentBaseAddress << 4) + offset;
-                            if (writingSegmentAddresss < minAddress)
-                                minAddress = writingSegmentAddresss;
+                            var writingAddress = writingLinearAddress + (segmentBaseAddress << 4) + offset;
+                            if (writingAddress < minAddress)
+                                minAddress = writingAddress;
                             // A zero-length data record can lower minAddress but never raises
                             // maxAddress.
-                            if (dataSize != 0 && writingSegmentAddresss + dataSize - 1 > maxAddress)
-                                maxAddress = writingSegmentAddresss + dataSize - 1;
+                            if (dataSize != 0 && writingAddress + dataSize - 1 > maxAddress)
+                                maxAddress = writingAddress + dataSize - 1;
 
                             if (buffer.Length <= maxAddress)
                             {
@@ -123,7 +123,7 @@ namespace ToolLib.Model
                                 Array.Resize(ref buffer, newsize);
                                 for (var i = oldsize; i < newsize; i++) buffer[i] = filledValue;
                             }
-                            Array.Copy(temp, 4, buffer, writingSegmentAddresss, dataSize);
+                            Array.Copy(temp, 4, buffer, writingAddress, dataSize);
                             break;
 
                         case RecordType.EndRecord:
@@ -134,14 +134,14 @@ namespace ToolLib.Model
                         case RecordType.ExtendedSegmentAddressRecord:
                             // Segment base from the first two data bytes, big-endian; the record's
                             // length field is not checked here.
-                            b_segmentBaseAddress = ((temp[4] << 8) + temp[5]);
+                            segmentBaseAddress = ((temp[4] << 8) + temp[5]);
                             break;
 
                         case RecordType.StartSegmentAddressRecord:
                             throw new NotImplementedException();
 
                         case RecordType.ExtendedLinearAddressRecord:
-                            l_segmentBaseAddress = ((temp[4] << 8) + temp[5]);
+                            linearBaseAddress = ((temp[4] << 8) + temp[5]);
                             break;
 
                         case RecordType.StartLinearAddressRecord:
