@@ -29,7 +29,7 @@ namespace ToolLib.Model
         {
             byte[] array = impl.ComputeHash(data, offset, count);
             // Rebuilds the little-endian two-byte hash, for example {0x34, 0x12} gives 0x1234.
-            return (ushort)((int)(array[0]) + (int)(array[1]) * 256);
+            return (ushort)(array[0] + array[1] * 256);
         }
 
         public ushort CalcCRC(RomImageSection section, int targetAddress, int targetSize)

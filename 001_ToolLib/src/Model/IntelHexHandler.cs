@@ -77,7 +77,7 @@ namespace ToolLib.Model
                 {
                     // read data
                     var dataSize =  ReadByte(reader);
-                    temp[0] = (byte) dataSize;
+                    temp[0] = dataSize;
 
                     temp[1] = ReadByte(reader);
                     temp[2] = ReadByte(reader);
@@ -85,7 +85,7 @@ namespace ToolLib.Model
                     var offset = (temp[1] << 8) + temp[2];
 
                     var type = ReadByte(reader);
-                    temp[3] = (byte) type;
+                    temp[3] = type;
                     for (var i = 0; i < dataSize; i++)
                     {
                         temp[4 + i] = ReadByte(reader);

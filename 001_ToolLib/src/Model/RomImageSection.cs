@@ -200,7 +200,7 @@ namespace ToolLib.Model
             }
                 
             // The new section keeps the absolute address, so it can be pasted back by address.
-            var sub = new RomImageSection((UInt32)addr, size);
+            var sub = new RomImageSection(addr, size);
             for (var i = 0; i < size; i++)
             {
                 sub.Write((UInt32)i, 1, (byte)this.Read((UInt32)(addr - this.Address) + (UInt32)i, 1));

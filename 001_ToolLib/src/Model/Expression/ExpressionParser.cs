@@ -274,12 +274,12 @@ namespace ToolLib.Model.Expression
                     from comma in Sprache.Parse.Char(',')
                     from exp2 in AssignmentExpression
                     from rbracket in Sprache.Parse.Char(']')
-                    select (object)new SectionReferenceOperand(exp1, exp2);
+                    select new SectionReferenceOperand(exp1, exp2);
 
                 PostfixOp_Property =
                     from period in Sprache.Parse.Char('.')
                     from id in IdentifierString
-                    select (object)new PropertyReferenceOperand(id);
+                    select new PropertyReferenceOperand(id);
 
 
                 IdOp =
@@ -410,7 +410,7 @@ namespace ToolLib.Model.Expression
                         from t in CommaExpression
                         from colon in Sprache.Parse.Char(':')
                         from f in ConditionalExpression
-                        select Expression.Condition(condition, t, f) as ConditionalExpression
+                        select Expression.Condition(condition, t, f)
                     ).Optional()
                     select opt.IsDefined ? opt.Get() : condition;
 
@@ -424,7 +424,7 @@ namespace ToolLib.Model.Expression
                             UnaryExpression, ue => AssignmentOp,
                             (ue, ao) => new { ue, ao }),
                         pair1 => AssignmentExpression,
-                        (pair1, ae) => Expression.Assign(pair1.ue, ae) as BinaryExpression
+                        (pair1, ae) => Expression.Assign(pair1.ue, ae)
                     )
                     .Or(ConditionalExpression);
 

@@ -144,10 +144,10 @@ namespace ToolLib.Model.Project.FormData
                 {
                     case FirmwareType.Main:
                         // The offset is made relative to the section start before the 2-byte read.
-                        ver = SectionClass.Section.Read((uint)0x200A - (uint)SectionClass.Section.Address, 2);
+                        ver = SectionClass.Section.Read(0x200A - (uint)SectionClass.Section.Address, 2);
                         break;
                     case FirmwareType.Boot:
-                        ver = SectionClass.Section.Read((uint)0xFA - (uint)SectionClass.Section.Address, 2);
+                        ver = SectionClass.Section.Read(0xFA - (uint)SectionClass.Section.Address, 2);
                         break;
                     default:
                         throw new ArgumentException("Unknown firmware type.");
