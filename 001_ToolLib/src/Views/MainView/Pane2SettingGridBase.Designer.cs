@@ -29,7 +29,7 @@ namespace ToolLib.Views.MainView
         internal SelectedWidgetTypeOnSettingGrid SelectedWidgetType;
         private System.ComponentModel.IContainer components = null;
 
-        public Pane2SettingGridBase(string v)
+        public Pane2SettingGridBase(string text)
         {
             InitializeComponent();
 
@@ -40,7 +40,7 @@ namespace ToolLib.Views.MainView
             this.label1 = new System.Windows.Forms.Label();
             this.SuspendLayout();
 
-            this.Text = v;
+            this.Text = text;
             // CloseButton
             this.CloseButton = false;
             // CloseButtonVisible
@@ -702,7 +702,7 @@ namespace ToolLib.Views.MainView
         private static Byte[] ToByteArray(string binaryStr, int MaxByteLength)
         {
             List<byte> listByte = new List<byte>();
-            string a2 = string.Empty;
+            string digits = string.Empty;
 
             for (int i = 0; i < binaryStr.Length; i++)
             {
@@ -710,24 +710,24 @@ namespace ToolLib.Views.MainView
                     && (binaryStr[i] < 'A' || 'F' < binaryStr[i])
                     && (binaryStr[i] < 'a' || 'f' < binaryStr[i]))
                 {
-                    if (a2.Length == 1)
+                    if (digits.Length == 1)
                     {
-                        listByte.Add(BinaryToByte(a2));
-                        a2 = string.Empty;
+                        listByte.Add(BinaryToByte(digits));
+                        digits = string.Empty;
                     }
                     continue;
                 }
-                if (a2.Length == 0)
+                if (digits.Length == 0)
                 {
-                    a2 += binaryStr[i].ToString();
+                    digits += binaryStr[i].ToString();
                     continue;
                 }
-                a2 += binaryStr[i].ToString();
-                listByte.Add(BinaryToByte(a2));
-                a2 = string.Empty;
+                digits += binaryStr[i].ToString();
+                listByte.Add(BinaryToByte(digits));
+                digits = string.Empty;
             }
 
-            if (a2.Length == 1) listByte.Add(BinaryToByte(a2));
+            if (digits.Length == 1) listByte.Add(BinaryToByte(digits));
 
             return listByte.Take(MaxByteLength).ToArray();
         }
@@ -1236,10 +1236,10 @@ namespace ToolLib.Views.MainView
             SuspendLayout();
             if (dataGridView1.CurrentRow != null && !dataGridView1.IsCurrentCellInEditMode)
             {
-                var msc = dataGridView1.CurrentCell;
+                var currentCell = dataGridView1.CurrentCell;
                 foreach (DataGridViewCell i in dataGridView1.CurrentRow.Cells)
                     i.Selected = true;
-                dataGridView1.CurrentCell = msc;
+                dataGridView1.CurrentCell = currentCell;
             }
             ResumeLayout();
         }
