@@ -14,7 +14,7 @@ namespace Tests
     public class FormTests
     {
         /// <summary>
-        /// The minimal form of the gaps document: every widget kind, no schema default used.
+        /// A minimal form: every widget kind, no schema default used.
         /// </summary>
         const string Form = @"<Form Version='1'>
   <Tab Name='Main' Visible='true'>
