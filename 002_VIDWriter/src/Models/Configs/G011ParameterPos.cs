@@ -1,7 +1,7 @@
 namespace VIDWriter.Models.Configs
 {
     /// <summary>
-    /// G011 register values that G011FW writes; the ROM addresses are in G011ParameterPos.2.cs.
+    /// G011 register values that G011FW writes; the ROM addresses are in G011ParameterPos.Addresses.cs.
     /// </summary>
     public partial class G011ParameterPos : GenerateROM
     {
