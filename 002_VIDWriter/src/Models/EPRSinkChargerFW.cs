@@ -105,7 +105,7 @@ namespace VIDWriter.Models
             {
                 // Empty voltage (mV) × current (mA) × 2, scaled to watts with integer division.
                 // For example, 10000 mV × 5000 mA × 2 / 1000 / 1000 = 100 W.
-                int MaxWattage = (int)((MinSysVol * CCLIM * 2) / 1000 / 1000);
+                int MaxWattage = (MinSysVol * CCLIM * 2) / 1000 / 1000;
                 SourceList = new System.Collections.ObjectModel.ObservableCollection<ComboList>();
                 // Enum.GetValues returns values in ascending order, and each match rebuilds the
                 // list. The largest passing wattage therefore sets the top entry. If none passes,
