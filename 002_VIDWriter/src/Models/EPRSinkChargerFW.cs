@@ -113,7 +113,7 @@ namespace VIDWriter.Models
                 foreach (int item in Enum.GetValues(typeof(SourceWattages)))
                 {
                     // hide 180 & 240 because these 2 single cell chages does not support 180W and 240W
-                    if (item != 240 && item != 180 && MaxWattage >= item)
+                    if (item != (int)SourceWattages._240W && item != (int)SourceWattages._180W && MaxWattage >= item)
                     {
                         SourceList = CreateSRCList.Create((SourceWattages)item);
                     }
