@@ -27,9 +27,7 @@ namespace VIDWriter.Models.Configs
 
         private object GetUIText(string UIType)
         {
-            object obj = new ProductConfig();
-
-            return obj;
+            return new ProductConfig();
         }
     }
 

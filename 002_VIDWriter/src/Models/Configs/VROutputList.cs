@@ -9,7 +9,7 @@ namespace VIDWriter.Models.Configs
     {
         public static System.Collections.ObjectModel.ObservableCollection<ComboList> Voltage_Normal()
         {
-            System.Collections.ObjectModel.ObservableCollection<ComboList> Voltagelist = new System.Collections.ObjectModel.ObservableCollection<ComboList>()
+            return new System.Collections.ObjectModel.ObservableCollection<ComboList>()
             {
                 new ComboList("5 V", 5000),
                 new ComboList("9 V", 9000),
@@ -18,21 +18,19 @@ namespace VIDWriter.Models.Configs
                 new ComboList("18 V", 18000),
                 new ComboList("20 V", 20000)
             };
-            return Voltagelist;
         }
         /// <summary>
         /// The bypass list omits 12 V and 18 V.
         /// </summary>
         public static System.Collections.ObjectModel.ObservableCollection<ComboList> Voltage_Bypass()
         {
-            System.Collections.ObjectModel.ObservableCollection<ComboList> Voltagelist = new System.Collections.ObjectModel.ObservableCollection<ComboList>()
+            return new System.Collections.ObjectModel.ObservableCollection<ComboList>()
             {
                 new ComboList("5 V", 5000),
                 new ComboList("9 V", 9000),
                 new ComboList("15 V", 15000),
                 new ComboList("20 V", 20000)
             };
-            return Voltagelist;
         }
         /// <summary>
         /// 1 A to 5 A in 1 A steps, stored as 1000 to 5000. Each call builds a new collection.
