@@ -25,19 +25,19 @@ namespace VIDWriter.Models.Configs
         /// </summary>
         public static ObservableCollection<ComboList> Create(int step, int num, int start, string unit, int modifier = 1)
         {
-            ObservableCollection<ComboList> Voltagelist = new ObservableCollection<ComboList>();
+            ObservableCollection<ComboList> list = new ObservableCollection<ComboList>();
             int value = start;
             for (int i = 0; i < num; i++)
             {
-                Voltagelist.Add(new ComboList(value.ToString() + " " + unit, value * modifier));
+                list.Add(new ComboList(value.ToString() + " " + unit, value * modifier));
                 value += step;
             }
-            return Voltagelist;
+            return list;
         }
     }
     public static class CreateSRCList
     {
-        public static ObservableCollection<ComboList> Create(SourceWattages maxvoltage)
+        public static ObservableCollection<ComboList> Create(SourceWattages maxwattage)
         {
             ObservableCollection<ComboList> SrcList = new ObservableCollection<ComboList>();
 
@@ -46,7 +46,7 @@ namespace VIDWriter.Models.Configs
 
             // The parallel arrays must stay equal in length and ascending. The loop stops at the
             // first wattage above the limit, so a limit below 15 gives an empty list.
-            for (int i =0; i < sourcewattageInt.Length && sourcewattageInt[i]<= (int)maxvoltage; i++ )
+            for (int i =0; i < sourcewattageInt.Length && sourcewattageInt[i]<= (int)maxwattage; i++ )
             {
                 SrcList.Add(new ComboList(sourcewattage[i], sourcewattageInt[i]));
             }
